@@ -1,6 +1,7 @@
 using CalraLio.Models;
 using CalraLio.Services;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
 
 namespace CalraLio.Controllers;
 
@@ -31,7 +32,7 @@ public class DocumentController : ControllerBase
     }
 
     [HttpGet("recent-payments")]
-    public List<Invoice> GetWithRecentPayments([FromQuery] DateOnly since)
+    public List<Invoice> GetWithRecentPayments([FromQuery, BindRequired] DateOnly since)
     {
         // The date is bound from the query string; a missing or unparsable value is rejected by
         // model validation before this runs.

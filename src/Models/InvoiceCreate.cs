@@ -15,3 +15,12 @@ public enum TaxExemption
     ReverseCharge,
     None
 }
+
+public class InvoiceCreate
+{
+    public string ImportRowId { get; set; } = "";
+    public InvoiceDirection Direction { get; set; }
+    public decimal Amount { get; set; }
+    public TaxExemption TaxExemption { get; set; }
+    public DateOnly? PaymentDate { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace CalraLio.Models;
+
+public class Invoice : InvoiceCreate
+{
+    public int Id { get; set; }
+}
